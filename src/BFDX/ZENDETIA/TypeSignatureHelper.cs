@@ -1,0 +1,130 @@
+using System;
+
+namespace BFDX.ZENDETIA
+{
+    internal static class TypeSignatureHelper
+    {
+        public static Type GetUnderlyingType(Type type)
+        {
+            Type current = type;
+            // Peels every array, by-ref and pointer layer. For example, int[]*& gives int.
+            while (current.IsByRef || current.IsArray || current.IsPointer)
+            {
+                current = current.GetElementType();
+            }
+            return current;
+        }
+
+        /// <summary>
+        /// Strips exactly one by-ref or pointer layer and leaves arrays whole. For example,
+        /// int&amp; gives int, while int[] stays int[].
+        /// </summary>
+        public static Type GetElementTypeOrSelf(Type type)
+        {
+            if (type.HasElementType)
+            {
+                if (!type.IsArray)
+                {
+                    type = type.GetElementType();
+                }
+            }
+            return type;
+        }
+
+        /// <summary>
+        /// Records layers from the outermost inward. For example, int[,]&amp; yields BYRef, then
+        /// Array with rank 2.
+        /// </summary>
+        public static SpecList<RankSpec> GetRankSpecs(Type type)
+        {
+            SpecList<RankSpec> specs = new SpecList<RankSpec>();
+            Type current = type;
+            while (true)
+            {
+                if (current.IsArray)
+                {
+                    specs.acz(new RankSpec { axw = SpecKind.Array, axx = current.GetArrayRank() });
+                }
+                else if (current.IsByRef)
+                {
+                    specs.acz(new RankSpec { axw = SpecKind.BYRef });
+                }
+                else if (current.IsPointer)
+                {
+                    specs.acz(new RankSpec { axw = SpecKind.Pointer });
+                }
+                else
+                {
+                    break;
+                }
+                current = current.GetElementType();
+            }
+            return specs;
+        }
+
+        /// <summary>
+        /// Each match trims one character, so both markers must be single characters. Array
+        /// suffixes are not recognised, and an empty string gives an empty list.
+        /// </summary>
+        public static SpecList<RankSpec> ParseRankSpecs(string str)
+        {
+            string remaining = str;
+            SpecList<RankSpec> specs = new SpecList<RankSpec>();
+            while (true)
+            {
+                if (remaining.EndsWith(Strings.adq(1482030115), StringComparison.Ordinal))
+                {
+                    specs.acz(new RankSpec { axw = SpecKind.BYRef });
+                    remaining = remaining.Substring(0, remaining.Length - 1);
+                    continue;
+                }
+                if (remaining.EndsWith(Strings.adq(1482030123), StringComparison.Ordinal))
+                {
+                    specs.acz(new RankSpec { axw = SpecKind.Pointer });
+                    remaining = remaining.Substring(0, remaining.Length - 1);
+                    continue;
+                }
+                break;
+            }
+            return specs;
+        }
+
+        public static Type ApplyRankSpecs(Type a, SpecList<RankSpec> b)
+        {
+            Type type = a;
+            // Runs until b is empty, so the caller's list is consumed.
+            while (b.Count > 0)
+            {
+                RankSpec spec = b.acy();
+                switch (spec.axw)
+                {
+                    case SpecKind.Array:
+                        {
+                            // MakeArrayType(1) would build a multidimensional rank-1 type, not the
+                            // vector T[], so rank 1 takes the parameterless overload.
+                            if (spec.axx == 1)
+                            {
+                                type = type.MakeArrayType();
+                            }
+                            else
+                            {
+                                type = type.MakeArrayType(spec.axx);
+                            }
+                            break;
+                        }
+                    case SpecKind.BYRef:
+                        {
+                            type = type.MakeByRefType();
+                            break;
+                        }
+                    case SpecKind.Pointer:
+                        {
+                            type = type.MakePointerType();
+                            break;
+                        }
+                }
+            }
+            return type;
+        }
+    }
+}
