@@ -336,3 +336,60 @@ internal sealed class DebugLog
     {
     }
 }
+internal abstract class CopyableBase
+{
+    private object value;
+    public object fn()
+    {
+        return value;
+    }
+    public void fn(object value)
+    {
+        this.value = value;
+    }
+    public abstract ValueKind __n01d8b7efdab526adce0b420a();
+    public abstract CopyableBase __n01d8b7efdab526adce0b420a(CopyableBase source);
+    public abstract CopyableBase Clone();
+}
+internal abstract class ValueBase : CopyableBase
+{
+}
+internal enum ValueKind
+{
+    Field,
+    Count
+}
+/// <summary>
+/// Last in, first out: acz pushes and acy pops the last one pushed.
+/// </summary>
+internal sealed class SpecList<T> : System.Collections.Generic.Stack<T>
+{
+    public void acz(T item)
+    {
+        Push(item);
+    }
+    public T acy()
+    {
+        return Pop();
+    }
+}
+internal struct RankSpec
+{
+    public SpecKind axw;
+    public int axx;
+}
+internal enum SpecKind
+{
+    Array,
+    BYRef,
+    Pointer
+}
+internal enum bs
+{
+}
+internal enum es
+{
+}
+internal sealed class RelayProxy
+{
+}
