@@ -359,20 +359,6 @@ internal enum ValueKind
     Field,
     Count
 }
-/// <summary>
-/// Last in, first out: acz pushes and acy pops the last one pushed.
-/// </summary>
-internal sealed class SpecList<T> : System.Collections.Generic.Stack<T>
-{
-    public void acz(T item)
-    {
-        Push(item);
-    }
-    public T acy()
-    {
-        return Pop();
-    }
-}
 internal struct RankSpec
 {
     public SpecKind axw;

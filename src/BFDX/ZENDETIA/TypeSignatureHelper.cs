@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace BFDX.ZENDETIA
 {
@@ -35,23 +36,23 @@ namespace BFDX.ZENDETIA
         /// Records layers from the outermost inward. For example, int[,]&amp; yields BYRef, then
         /// Array with rank 2.
         /// </summary>
-        public static SpecList<RankSpec> GetRankSpecs(Type type)
+        public static Stack<RankSpec> GetRankSpecs(Type type)
         {
-            SpecList<RankSpec> specs = new SpecList<RankSpec>();
+            Stack<RankSpec> specs = new Stack<RankSpec>();
             Type current = type;
             while (true)
             {
                 if (current.IsArray)
                 {
-                    specs.acz(new RankSpec { axw = SpecKind.Array, axx = current.GetArrayRank() });
+                    specs.Push(new RankSpec { axw = SpecKind.Array, axx = current.GetArrayRank() });
                 }
                 else if (current.IsByRef)
                 {
-                    specs.acz(new RankSpec { axw = SpecKind.BYRef });
+                    specs.Push(new RankSpec { axw = SpecKind.BYRef });
                 }
                 else if (current.IsPointer)
                 {
-                    specs.acz(new RankSpec { axw = SpecKind.Pointer });
+                    specs.Push(new RankSpec { axw = SpecKind.Pointer });
                 }
                 else
                 {
@@ -66,21 +67,21 @@ namespace BFDX.ZENDETIA
         /// Each match trims one character, so both markers must be single characters. Array
         /// suffixes are not recognised, and an empty string gives an empty list.
         /// </summary>
-        public static SpecList<RankSpec> ParseRankSpecs(string str)
+        public static Stack<RankSpec> ParseRankSpecs(string str)
         {
             string remaining = str;
-            SpecList<RankSpec> specs = new SpecList<RankSpec>();
+            Stack<RankSpec> specs = new Stack<RankSpec>();
             while (true)
             {
                 if (remaining.EndsWith(Strings.adq(1482030115), StringComparison.Ordinal))
                 {
-                    specs.acz(new RankSpec { axw = SpecKind.BYRef });
+                    specs.Push(new RankSpec { axw = SpecKind.BYRef });
                     remaining = remaining.Substring(0, remaining.Length - 1);
                     continue;
                 }
                 if (remaining.EndsWith(Strings.adq(1482030123), StringComparison.Ordinal))
                 {
-                    specs.acz(new RankSpec { axw = SpecKind.Pointer });
+                    specs.Push(new RankSpec { axw = SpecKind.Pointer });
                     remaining = remaining.Substring(0, remaining.Length - 1);
                     continue;
                 }
@@ -89,13 +90,13 @@ namespace BFDX.ZENDETIA
             return specs;
         }
 
-        public static Type ApplyRankSpecs(Type a, SpecList<RankSpec> b)
+        public static Type ApplyRankSpecs(Type a, Stack<RankSpec> b)
         {
             Type type = a;
             // Runs until b is empty, so the caller's list is consumed.
             while (b.Count > 0)
             {
-                RankSpec spec = b.acy();
+                RankSpec spec = b.Pop();
                 switch (spec.axw)
                 {
                     case SpecKind.Array:
