@@ -361,13 +361,13 @@ internal enum ValueKind
 }
 internal struct RankSpec
 {
-    public SpecKind axw;
-    public int axx;
+    public SpecKind Kind;
+    public int Rank;
 }
 internal enum SpecKind
 {
     Array,
-    BYRef,
+    ByRef,
     Pointer
 }
 internal enum bs

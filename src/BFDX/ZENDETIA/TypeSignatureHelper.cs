@@ -33,7 +33,7 @@ namespace BFDX.ZENDETIA
         }
 
         /// <summary>
-        /// Records layers from the outermost inward. For example, int[,]&amp; yields BYRef, then
+        /// Records layers from the outermost inward. For example, int[,]&amp; yields ByRef, then
         /// Array with rank 2.
         /// </summary>
         public static Stack<RankSpec> GetRankSpecs(Type type)
@@ -44,15 +44,15 @@ namespace BFDX.ZENDETIA
             {
                 if (current.IsArray)
                 {
-                    specs.Push(new RankSpec { axw = SpecKind.Array, axx = current.GetArrayRank() });
+                    specs.Push(new RankSpec { Kind = SpecKind.Array, Rank = current.GetArrayRank() });
                 }
                 else if (current.IsByRef)
                 {
-                    specs.Push(new RankSpec { axw = SpecKind.BYRef });
+                    specs.Push(new RankSpec { Kind = SpecKind.ByRef });
                 }
                 else if (current.IsPointer)
                 {
-                    specs.Push(new RankSpec { axw = SpecKind.Pointer });
+                    specs.Push(new RankSpec { Kind = SpecKind.Pointer });
                 }
                 else
                 {
@@ -75,13 +75,13 @@ namespace BFDX.ZENDETIA
             {
                 if (remaining.EndsWith(Strings.adq(1482030115), StringComparison.Ordinal))
                 {
-                    specs.Push(new RankSpec { axw = SpecKind.BYRef });
+                    specs.Push(new RankSpec { Kind = SpecKind.ByRef });
                     remaining = remaining.Substring(0, remaining.Length - 1);
                     continue;
                 }
                 if (remaining.EndsWith(Strings.adq(1482030123), StringComparison.Ordinal))
                 {
-                    specs.Push(new RankSpec { axw = SpecKind.Pointer });
+                    specs.Push(new RankSpec { Kind = SpecKind.Pointer });
                     remaining = remaining.Substring(0, remaining.Length - 1);
                     continue;
                 }
@@ -90,30 +90,29 @@ namespace BFDX.ZENDETIA
             return specs;
         }
 
-        public static Type ApplyRankSpecs(Type a, Stack<RankSpec> b)
+        public static Type ApplyRankSpecs(Type type, Stack<RankSpec> specs)
         {
-            Type type = a;
-            // Runs until b is empty, so the caller's list is consumed.
-            while (b.Count > 0)
+            // Runs until specs is empty, so the caller's list is consumed.
+            while (specs.Count > 0)
             {
-                RankSpec spec = b.Pop();
-                switch (spec.axw)
+                RankSpec spec = specs.Pop();
+                switch (spec.Kind)
                 {
                     case SpecKind.Array:
                         {
                             // MakeArrayType(1) would build a multidimensional rank-1 type, not the
                             // vector T[], so rank 1 takes the parameterless overload.
-                            if (spec.axx == 1)
+                            if (spec.Rank == 1)
                             {
                                 type = type.MakeArrayType();
                             }
                             else
                             {
-                                type = type.MakeArrayType(spec.axx);
+                                type = type.MakeArrayType(spec.Rank);
                             }
                             break;
                         }
-                    case SpecKind.BYRef:
+                    case SpecKind.ByRef:
                         {
                             type = type.MakeByRefType();
                             break;
