@@ -187,16 +187,15 @@ internal sealed class CountState : ValueBase
     {
         count = value;
     }
-    [System.Runtime.CompilerServices.SpecialName]
-    public override ValueKind __n01d8b7efdab526adce0b420a()
+    public override ValueKind GetKind()
     {
         return ValueKind.Count;
     }
-    public override CopyableBase __n01d8b7efdab526adce0b420a(CopyableBase source)
+    public override CopyableBase CopyFrom(CopyableBase source)
     {
-        // The fn value is copied before the kind is checked.
-        fn(source.fn());
-        ValueKind kind = source.__n01d8b7efdab526adce0b420a();
+        // The tag is copied before the kind is checked.
+        SetTag(source.GetTag());
+        ValueKind kind = source.GetKind();
         if (kind == ValueKind.Count)
         {
             SetCount(((CountState)source).GetCount());
@@ -210,10 +209,10 @@ internal sealed class CountState : ValueBase
     }
     public override CopyableBase Clone()
     {
-        // The copy gets the same count and fn value and shares no state with this instance.
+        // The copy gets the same count and tag and shares no state with this instance.
         CountState copy = new CountState();
         copy.SetCount(count);
-        copy.fn(fn());
+        copy.SetTag(GetTag());
         return copy;
     }
 }
@@ -338,17 +337,17 @@ internal sealed class DebugLog
 }
 internal abstract class CopyableBase
 {
-    private object value;
-    public object fn()
+    private object tag;
+    public object GetTag()
     {
-        return value;
+        return tag;
     }
-    public void fn(object value)
+    public void SetTag(object value)
     {
-        this.value = value;
+        tag = value;
     }
-    public abstract ValueKind __n01d8b7efdab526adce0b420a();
-    public abstract CopyableBase __n01d8b7efdab526adce0b420a(CopyableBase source);
+    public abstract ValueKind GetKind();
+    public abstract CopyableBase CopyFrom(CopyableBase source);
     public abstract CopyableBase Clone();
 }
 internal abstract class ValueBase : CopyableBase

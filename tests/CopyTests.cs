@@ -9,21 +9,21 @@ public class CopyTests
     {
         var source = new CountState();
         source.SetCount(7);
-        source.fn("tag");
+        source.SetTag("tag");
         var target = new CountState();
-        target.__n01d8b7efdab526adce0b420a(source);
+        target.CopyFrom(source);
         Assert.Equal(7, target.GetCount());
-        Assert.Equal("tag", target.fn());
+        Assert.Equal("tag", target.GetTag());
 
         var clone = (CountState)source.Clone();
         source.SetCount(8);
         Assert.Equal(7, clone.GetCount());
-        Assert.Equal("tag", clone.fn());
+        Assert.Equal("tag", clone.GetTag());
 
         var field = new ValueFieldInfo();
-        field.fn("other");
-        Assert.Throws<ArgumentOutOfRangeException>(() => target.__n01d8b7efdab526adce0b420a(field));
-        Assert.Equal("other", target.fn());
+        field.SetTag("other");
+        Assert.Throws<ArgumentOutOfRangeException>(() => target.CopyFrom(field));
+        Assert.Equal("other", target.GetTag());
     }
 
     [Fact]
@@ -32,12 +32,12 @@ public class CopyTests
         var source = new ValueFieldInfo();
         source.SetValue(42);
         source.SetField(typeof(string).GetField("Empty"));
-        source.fn("tag");
+        source.SetTag("tag");
         var target = new ValueFieldInfo();
-        target.__n01d8b7efdab526adce0b420a(source);
+        target.CopyFrom(source);
         Assert.Equal(42, target.GetValue());
         Assert.Same(source.GetField(), target.GetField());
-        Assert.Equal("tag", target.fn());
+        Assert.Equal("tag", target.GetTag());
 
         var clone = (ValueFieldInfo)source.Clone();
         source.SetValue(43);
@@ -45,8 +45,8 @@ public class CopyTests
         Assert.Same(source.GetField(), clone.GetField());
 
         var count = new CountState();
-        count.fn("other");
-        Assert.Throws<ArgumentOutOfRangeException>(() => target.__n01d8b7efdab526adce0b420a(count));
-        Assert.Equal("other", target.fn());
+        count.SetTag("other");
+        Assert.Throws<ArgumentOutOfRangeException>(() => target.CopyFrom(count));
+        Assert.Equal("other", target.GetTag());
     }
 }

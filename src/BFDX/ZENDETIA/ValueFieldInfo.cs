@@ -31,19 +31,19 @@ namespace BFDX.ZENDETIA
             return;
         }
 
-        public override ValueKind __n01d8b7efdab526adce0b420a()
+        public override ValueKind GetKind()
         {
             return ValueKind.Field;
         }
 
         /// <summary>
-        /// Copies obj's state into this instance. fn is copied before the kind check, so it changes
-        /// even when a non-field source throws.
+        /// Copies obj's state into this instance. The tag is copied before the kind check, so it
+        /// changes even when a non-field source throws.
         /// </summary>
-        public override CopyableBase __n01d8b7efdab526adce0b420a(CopyableBase obj)
+        public override CopyableBase CopyFrom(CopyableBase obj)
         {
-            this.fn(obj.fn());
-            switch (obj.__n01d8b7efdab526adce0b420a())
+            this.SetTag(obj.GetTag());
+            switch (obj.GetKind())
             {
                 case ValueKind.Field:
                     {
@@ -69,7 +69,7 @@ namespace BFDX.ZENDETIA
             ValueFieldInfo copy = new ValueFieldInfo();
             copy.SetValue(this.value);
             copy.SetField(this.field);
-            copy.fn(this.fn());
+            copy.SetTag(this.GetTag());
             return copy;
         }
     }
