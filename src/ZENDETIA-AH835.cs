@@ -71,10 +71,10 @@ public sealed partial class SerialPortForm : System.Windows.Forms.Form
         object[] args = new object[] { this, message };
         Runtime2.ato().bro(Runtime2.atp(), "SWo.qNK'![", args);
     }
-    private bs ExecuteWork(bool mode, BackgroundWorker worker, DoWorkEventArgs e)
+    private WorkResult ExecuteWork(bool mode, BackgroundWorker worker, DoWorkEventArgs e)
     {
         object[] args = new object[] { this, mode, worker, e };
-        return (bs)Runtime2.ato().azp(Runtime2.atp(), "[?ci6NK'![", args);
+        return (WorkResult)Runtime2.ato().azp(Runtime2.atp(), "[?ci6NK'![", args);
     }
     private bool TryFirstStep(BackgroundWorker worker, DoWorkEventArgs e)
     {
@@ -160,12 +160,12 @@ public sealed partial class SerialPortForm : System.Windows.Forms.Form
     private sealed class StatusEventArgs : EventArgs
     {
         private string message;
-        private es kind;
-        public StatusEventArgs(string message, es kind)
+        private StatusKind kind;
+        public StatusEventArgs(string message, StatusKind kind)
         {
             Initialize(message, kind);
         }
-        private void Initialize(string message, es kind)
+        private void Initialize(string message, StatusKind kind)
         {
             object[] args = new object[] { this, message, kind };
             Runtime2.ato().bro(Runtime2.atp(), "a1dRpNK'![", args);
@@ -369,10 +369,10 @@ internal enum SpecKind
     ByRef,
     Pointer
 }
-internal enum bs
+internal enum WorkResult
 {
 }
-internal enum es
+internal enum StatusKind
 {
 }
 internal sealed class RelayProxy
