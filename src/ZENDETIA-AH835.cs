@@ -171,7 +171,7 @@ public sealed partial class SerialPortForm : System.Windows.Forms.Form
             Runtime2.ato().bro(Runtime2.atp(), "a1dRpNK'![", args);
         }
     }
-    private delegate bool StatusEventHandler(object sender, SerialPortForm.StatusEventArgs e);
+    private delegate bool StatusEventHandler(object sender, StatusEventArgs e);
 }
 /// <summary>
 /// Holds one int count, identified to callers as ValueKind.Count.
@@ -195,8 +195,7 @@ internal sealed class CountState : ValueBase
     {
         // The tag is copied before the kind is checked.
         SetTag(source.GetTag());
-        ValueKind kind = source.GetKind();
-        if (kind == ValueKind.Count)
+        if (source.GetKind() == ValueKind.Count)
         {
             SetCount(((CountState)source).GetCount());
         }
@@ -285,7 +284,7 @@ internal sealed class XorStream : Stream
         // Only the low byte of key OR position survives the cast, e.g. key 0x12 at position 0x05
         // gives mask 0x17. The uint step zero-extends a negative key instead of sign-extending it.
         // The mask depends only on position, so applying it twice restores the byte.
-        byte mask = (byte)((long)(ulong)(uint)key | position);
+        byte mask = (byte)((uint)key | position);
         return (byte)(value ^ mask);
     }
     public override void Write(byte[] buffer, int offset, int count)
@@ -293,7 +292,8 @@ internal sealed class XorStream : Stream
         byte[] data = new byte[count];
         // The bytes are copied so the caller's buffer stays unmasked. The position is taken before
         // the base write advances it, so byte i is masked for Position + i.
-        Buffer.BlockCopy(buffer, offset, data, 0, count); long position = Position;
+        Buffer.BlockCopy(buffer, offset, data, 0, count);
+        long position = Position;
         for (int i = 0; i < count; ++i)
         {
             data[i] = Transform(data[i], position + i);
@@ -304,7 +304,9 @@ internal sealed class XorStream : Stream
     {
         // Position must be read before Read moves it forward. A base stream that does not support
         // Position throws here and in Write.
-        long position = Position; byte[] data = new byte[count]; int read = GetBaseStream().Read(data, 0, count);
+        long position = Position;
+        byte[] data = new byte[count];
+        int read = GetBaseStream().Read(data, 0, count);
         // Only the bytes actually read are unmasked. Past that count the caller's buffer is left
         // as it was, and at end of stream read is 0.
         for (int i = 0; i < read; ++i)

@@ -17,7 +17,6 @@ namespace BFDX.ZENDETIA
         public void SetValue(object value)
         {
             this.value = value;
-            return;
         }
 
         public FieldInfo GetField()
@@ -28,7 +27,6 @@ namespace BFDX.ZENDETIA
         public void SetField(FieldInfo value)
         {
             this.field = value;
-            return;
         }
 
         public override ValueKind GetKind()
